@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LedData
+{
+	public string led;
+}

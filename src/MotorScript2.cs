@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class MotorScript2 : MonoBehaviour
+{
+  public bool isConnect;
+  public bool isClockwise;
+  public bool isHighSpeed;
+  public PoloScript2 anode;
+  public PoloScript2 cathode;
+  // Use this for initialization
+  void Start()
+  {
+
+  }
+
+  // Update is called once per frame
+  void Update()
+  {
+    if (isConnect)
+    {
+      if (isHighSpeed)
+      {
+        this.transform.Rotate(0, 0, isClockwise ? -2 : 2);
+        this.transform.Rotate(0, 0, isClockwise ? -2 : 2);
+      }
+      else
+      {
+        this.transform.Rotate(0, 0, isClockwise ? -2 : 2);
+      }
+    }
+  }
+}

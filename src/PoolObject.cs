@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+[DisallowMultipleComponent]
+[AddComponentMenu("")]
+public class PoolObject : MonoBehaviour {
+    
+	public string poolName;
+	public bool isPooled;
+}

@@ -1,0 +1,4 @@
+public class UIButtonData{
+	public int nodeId;
+    public int ConditionId;
+}
