@@ -24,6 +24,7 @@ public class NormalGuidePanel : MonoBehaviour {
 
 	public void Reset(){
 		preIndex = 0;
+		index = 0;
 		SetIndex (0);
 	}
 

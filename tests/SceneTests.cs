@@ -5,17 +5,6 @@ using Xunit;
 
 public class SceneTests : SceneTest
 {
-	private static AudioSource LayAudioManager()
-	{
-		var audio = new GameObject("AudioManager");
-		AudioSource music = audio.AddComponent<AudioSource>();
-		music.clip = Resources.Load<AudioClip>("Audio/mainmusic");
-		music.Play();
-		audio.AddComponent<AudioSource>();
-		audio.AddComponent<AudioManager>();
-		return music;
-	}
-
 	private static void Load(string scene)
 	{
 		SceneController.Instance.EnterScene(scene);

@@ -185,7 +185,8 @@ namespace UnityEngine
 
 		private static void Collect<T>(GameObject go, List<T> list, bool includeInactive)
 		{
-			if (!includeInactive && !go.activeInHierarchy) return;
+			// The search starts at this object whatever its parents are, and skips inactive objects.
+			if (!includeInactive && !go.activeSelf) return;
 			list.AddRange(go.GetComponents<T>());
 			foreach (Transform child in go.transform) Collect(child.gameObject, list, includeInactive);
 		}
