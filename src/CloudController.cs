@@ -15,7 +15,7 @@ public class CloudController : BaseSceneController {
 
 	public void NetWork(){
 		mTipText.text = "...";
-		string url = "http://203.0.113.10/cloud/script?op=3&carmode=1";
+		string url = "http://" + ConfigScript.cloudServer + "/cloud/script?op=3&carmode=1";
 
 		Singleton<NetWorkController>.Instance.Get (url, (string json) => {
 			mTipText.text = "success" + json.Substring(0, Mathf.Min(20, json.Length));

@@ -130,6 +130,7 @@ public class CloudManager : BaseSceneController
 				mRestore = true;
 				type = PlayerPrefs.GetInt("cloudType", 0);
 				favorButtonEnable = (PlayerPrefs.GetInt ("cloudOrder") == 0 ? true : false);
+				downButtonEnable = !favorButtonEnable;
 				favorDesc = (PlayerPrefs.GetInt ("cloudFavorDecs") == 0 ? true : false);
 				downDesc = (PlayerPrefs.GetInt ("cloudDownDecs") == 0 ? true : false);
 				switch (type) {

@@ -20,6 +20,10 @@ public class ConfigScript
     public static int DefaultSpeed = 75;
     public static int MaxSpeed = 100;
     public static int avoidDistance = 30;
+    /// <summary>
+    /// The cloud server's host (and port), from which CloudController builds its URL.
+    /// </summary>
+    public static string cloudServer = "203.0.113.10";
 
     public static string CurrentUser = "current_user";
     public static string CurrentLevel = "CurrentLevel";

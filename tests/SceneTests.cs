@@ -11,11 +11,6 @@ public class SceneTests : SceneTest
 		RunLoad();
 	}
 
-	private static void RunLoad()
-	{
-		for (int i = 0; i < 60 && SceneController.Instance.IsLoading; i++) Engine.Frame();
-	}
-
 	[Fact]
 	public void J2_BackGoesToSceneBeforeAndMusicFollowsTheSceneGroups()
 	{
