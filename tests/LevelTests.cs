@@ -223,13 +223,11 @@ public class MachineLevelTests : SceneTest
 		play.carScript.carBody.AddComponent<SpriteRenderer>();
 		play.carScript.carBody.AddComponent<Animator>();
 		play.ballScript.gameObject.AddComponent<Rigidbody2D>();
-		play.ballScript.playScript = play.fallsScript.playScript = play.leverPointScript.playScript = play.odevScript.playScript = play;
 		play.ballScript.switchEn.SetActive(false);
 		play.fallsScript.stoneScript = Fill(Make<StoneScript>("Stone"));
 		play.fallsScript.stoneScript.gameObject.AddComponent<Rigidbody2D>().isKinematic = true;
 		play.leverPointScript.transform.position = new Vector3(5, 1, 0);
 		play.bridgeScript.gameObject.AddComponent<Rigidbody2D>();
-		play.bridgeScript.odevScript = play.odevScript;
 		play.bridgeScript.tag = "bridge";
 		play.odevScript.transform.position = new Vector3(-5, -2, 0);
 		play.odevScript.gameObject.AddComponent<Collider2D>();

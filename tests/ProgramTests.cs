@@ -32,7 +32,6 @@ public class ProgramTests : SceneTest
 		DeleteScript delete = Fill(Make<DeleteScript>("Delete"));
 		delete.gameObject.AddComponent<Image>();
 		delete.gameObject.AddComponent<Button>();
-		names.controller = delete.controller = controller;
 		Engine.Frame();
 		Assert.Equal("TITLE", names.title.text);
 
@@ -70,7 +69,6 @@ public class ProgramTests : SceneTest
 		ProgramController controller = Make<ProgramController>("ProgramController");
 		Node(1, 0);
 		DeleteScript delete = Fill(Make<DeleteScript>("Delete"));
-		delete.controller = controller;
 		Engine.Frame();
 		Assert.Equal("Click again to delete all", delete.text.text);
 		delete.OnClick();

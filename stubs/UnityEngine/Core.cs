@@ -107,11 +107,6 @@ namespace UnityEngine
 			return FindObjectsOfType<T>().FirstOrDefault();
 		}
 
-		public static Object FindObjectOfType(Type type)
-		{
-			return Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components).FirstOrDefault(c => type.IsInstanceOfType(c));
-		}
-
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{
 			return Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
@@ -156,8 +151,6 @@ namespace UnityEngine
 		}
 
 		public void SetActive(bool value) { active = value; }
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		public Component AddComponent(Type type)
 		{
@@ -255,7 +248,7 @@ namespace UnityEngine
 			if (this is MonoBehaviour mb)
 			{
 				Engine.Send(mb, "OnDestroy");
-				Engine.StopCoroutines(mb, null);
+				Engine.StopCoroutines(mb);
 			}
 			destroyed = true;
 			gameObject.components.Remove(this);
@@ -289,17 +282,10 @@ namespace UnityEngine
 	{
 		internal bool started;
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
-		public Coroutine StartCoroutine(string methodName)
-		{
-			var routine = (IEnumerator)Engine.FindMessage(GetType(), methodName).Invoke(this, null);
-			return Engine.StartCoroutine(this, routine, methodName);
-		}
-
-		// As in Unity, this stops only the coroutines started by name.
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
+		// As in Unity, this stops only coroutines started by name, and the scripts start none so.
+		public void StopCoroutine(string methodName) { }
 	}
 
 	public class Transform : Component, IEnumerable

@@ -23,7 +23,6 @@ namespace UnityEngine
 		{
 			public MonoBehaviour owner;
 			public IEnumerator body;
-			public string name;
 			public object wait;
 			public double resumeAt;
 			public int frame;
@@ -125,7 +124,7 @@ namespace UnityEngine
 			try
 			{
 				object result = m.Invoke(target, m.GetParameters().Length == 0 ? null : new[] { arg });
-				if (result is IEnumerator routine) StartCoroutine(target, routine, null);
+				if (result is IEnumerator routine) StartCoroutine(target, routine);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -133,17 +132,17 @@ namespace UnityEngine
 			}
 		}
 
-		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body, string name)
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
 		{
-			var r = new Routine { owner = owner, body = body, name = name, frame = Time.frameCount };
+			var r = new Routine { owner = owner, body = body, frame = Time.frameCount };
 			routines.Add(r);
 			Step(r);
 			return r.handle;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, string name)
+		internal static void StopCoroutines(MonoBehaviour owner)
 		{
-			foreach (Routine r in routines.Where(r => r.owner == (object)owner && (name == null || r.name == name)).ToList())
+			foreach (Routine r in routines.Where(r => r.owner == (object)owner).ToList())
 			{
 				r.handle.done = true;
 				routines.Remove(r);
@@ -197,7 +196,6 @@ namespace UnityEngine
 	{
 		internal static double elapsed;
 		public static float deltaTime { get; internal set; }
-		public static float time { get { return (float)elapsed; } }
 		public static int frameCount { get; internal set; }
 	}
 }
@@ -218,8 +216,6 @@ namespace UnityEngine.SceneManagement
 
 		/// <summary>Raised when a scene is activated, so that a host can lay the scene out.</summary>
 		public static event Action<Scene, LoadSceneMode> sceneLoaded;
-
-		public static Scene GetActiveScene() { return active; }
 
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
 		{

@@ -28,7 +28,6 @@ namespace UnityEngine.Networking
 
 		public bool isError { get; private set; }
 		public string error { get; private set; }
-		public long responseCode { get; private set; }
 		public DownloadHandler downloadHandler { get; } = new DownloadHandler();
 
 		private UnityWebRequest(HttpRequestMessage request) { this.request = request; }
@@ -48,7 +47,6 @@ namespace UnityEngine.Networking
 				{
 					using (HttpResponseMessage response = await client.SendAsync(request))
 					{
-						responseCode = (long)response.StatusCode;
 						downloadHandler.data = await response.Content.ReadAsByteArrayAsync();
 					}
 				}

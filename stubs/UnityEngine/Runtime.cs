@@ -76,7 +76,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static string GetString(string key, string defaultValue = "") { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static void SetString(string key, string value) { values[key] = value; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
 	}
 
@@ -84,7 +83,6 @@ namespace UnityEngine
 	{
 		private static readonly System.Random generator = new System.Random();
 		public static int Range(int min, int max) { return generator.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
 	}
 
 	public class Camera : Behaviour
@@ -235,7 +233,6 @@ namespace UnityEngine
 		private Material lineMaterial;
 
 		public Material material { get { return lineMaterial ?? (lineMaterial = new Material()); } set { lineMaterial = value; } }
-		public int positionCount { get { return positions.Length; } set { Array.Resize(ref positions, value); } }
 
 		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
 		public Vector3 GetPosition(int index) { return positions[index]; }
