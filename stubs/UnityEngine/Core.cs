@@ -124,15 +124,7 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
-
-		public GameObject(string name, params Type[] componentTypes) : this(name, false)
-		{
-			foreach (Type t in componentTypes)
-			{
-				if (t != typeof(RectTransform) && t != typeof(Transform)) AddComponent(t);
-			}
-		}
+		public GameObject(string name) : this(name, false) { }
 
 		internal GameObject(string name, bool asset)
 		{

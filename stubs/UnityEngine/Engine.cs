@@ -104,7 +104,7 @@ namespace UnityEngine
 			return !b.destroyed && b.isActiveAndEnabled;
 		}
 
-		internal static MethodInfo FindMessage(Type type, string name)
+		private static MethodInfo FindMessage(Type type, string name)
 		{
 			if (messages.TryGetValue((type, name), out MethodInfo found)) return found;
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)

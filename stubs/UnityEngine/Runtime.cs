@@ -217,10 +217,7 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip oneShot) { lastOneShot = oneShot; }
 	}
 
-	public class Renderer : Component
-	{
-		public bool enabled = true;
-	}
+	public class Renderer : Component { }
 
 	public class SpriteRenderer : Renderer
 	{
