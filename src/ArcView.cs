@@ -20,8 +20,9 @@ public class ArcView : MonoBehaviour, IDragHandler {
 	}
 
 	public void OnDrag(PointerEventData eventData){
-		Vector3 center = transform.position;
-		float degrees = Mathf.Atan2 (eventData.position.y - center.y, eventData.position.x - center.x) * 57.29578f;
+		Vector2 local;
+		RectTransformUtility.ScreenPointToLocalPointInRectangle ((RectTransform)transform, eventData.position, eventData.pressEventCamera, out local);
+		float degrees = Mathf.Atan2 (local.y, local.x) * 57.29578f;
 		setAngle (ToAngle (degrees));
 		if (angleChangeListener != null) {
 			angleChangeListener (angle);

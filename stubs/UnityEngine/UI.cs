@@ -66,6 +66,8 @@ namespace UnityEngine.EventSystems
 		public PointerEventData(EventSystem eventSystem) { }
 		public Vector2 position;
 		public Vector2 pressPosition;
+		/// <summary>The camera of the canvas pressed, set by a host; null for an overlay canvas.</summary>
+		public Camera pressEventCamera;
 	}
 
 	public struct RaycastResult
