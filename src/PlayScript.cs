@@ -16,6 +16,7 @@ public class PlayScript : MonoBehaviour
   public BridgeScript bridgeScript;
   public OdevScript odevScript;
   public GameObject leverGuide;
+  public GameObject switchObject;
   public Text tipText;
   public GameObject successPanel;
 
@@ -50,7 +51,10 @@ public class PlayScript : MonoBehaviour
     tipText.gameObject.SetActive(true);
     carScript.Reset();
     ballScript.Reset();
+    switchObject.SetActive(true);
+    ballScript.switchEn.SetActive(false);
     fallsScript.Reset();
+    fallsScript.stoneScript.Reset();
     leverPointScript.ReSet();
     leverPointScript.ResetBar();
     bridgeScript.Reset();

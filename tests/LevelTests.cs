@@ -224,6 +224,7 @@ public class MachineLevelTests : SceneTest
 		play.carScript.carBody.AddComponent<Animator>();
 		play.ballScript.gameObject.AddComponent<Rigidbody2D>();
 		play.ballScript.switchEn.SetActive(false);
+		play.switchObject.tag = "switch";
 		play.fallsScript.stoneScript = Fill(Make<StoneScript>("Stone"));
 		play.fallsScript.stoneScript.gameObject.AddComponent<Rigidbody2D>().isKinematic = true;
 		play.leverPointScript.transform.position = new Vector3(5, 1, 0);
@@ -253,31 +254,55 @@ public class MachineLevelTests : SceneTest
 		Assert.True(play.carScript.carBody.GetComponent<Animator>().enabled);
 		RunSeconds(0.3f);
 		Assert.Equal(0.5f, play.carScript.transform.position.x, 1);
+		Rigidbody2D ball = play.ballScript.GetComponent<Rigidbody2D>();
+		Vector2 pushed = ball.force;
 		Hit(play.carScript, play.ballScript);
 		Assert.Equal(new[] { "move(0,0)" }, TakeCalls());
-		Assert.Equal(new Vector2(650, 325), play.ballScript.GetComponent<Rigidbody2D>().force);
-		Hit(play.ballScript, Part<Collider2D>("Switch", "switch"));
+		Assert.Equal(pushed + new Vector2(650, 325), ball.force);
+		Hit(play.ballScript, play.switchObject.transform);
 		Assert.True(play.step1Success && play.isRunning);
 		Assert.True(play.ballScript.switchEn.activeSelf);
+		Assert.False(play.switchObject.activeSelf);
+	}
+
+	private void LeverPushesBridgeOnto(params LeftBottomScript[] banks)
+	{
+		play.bridgeScript.SendMessage("OnCollisionExit2D", new Collision2D(Part<Collider2D>("Lever", "lever").gameObject));
+		foreach (LeftBottomScript bank in banks) bank.SendMessage("OnCollisionEnter2D", new Collision2D(play.bridgeScript.gameObject));
 	}
 
 	[Fact]
 	public void J14_MachineLevelRunsFromCarToCharacterWalkingOver()
 	{
+		Application.systemLanguage = SystemLanguage.Chinese;
 		LayMachineLevel(0.6f);
+		StoneScript stone = play.fallsScript.stoneScript;
 		CarPushesBallOntoSwitch();
 		RunSeconds(0.9f);
 		Assert.Equal(0.6f * 1.5f, play.fallsScript.transform.localScale.y, 3);
-		Assert.True(play.fallsScript.stoneScript.GetComponent<Rigidbody2D>().isKinematic);
+		Assert.True(stone.GetComponent<Rigidbody2D>().isKinematic);
 		RunSeconds(1f);
-		Assert.False(play.fallsScript.stoneScript.cane.activeSelf);
-		Assert.False(play.fallsScript.stoneScript.GetComponent<Rigidbody2D>().isKinematic);
+		Assert.False(stone.cane.activeSelf);
+		Assert.False(stone.GetComponent<Rigidbody2D>().isKinematic);
 		Assert.False(play.step1Success);
+		stone.transform.position = new Vector3(0, -3, 0);
 
-		play.bridgeScript.SendMessage("OnCollisionExit2D", new Collision2D(Part<Collider2D>("Lever", "lever").gameObject));
+		LeverPushesBridgeOnto(play.bridgeScript.leftBottomScript);
 		Assert.Equal(new Vector2(-52, 0), play.bridgeScript.GetComponent<Rigidbody2D>().force);
-		play.bridgeScript.leftBottomScript.SendMessage("OnCollisionEnter2D", new Collision2D(play.bridgeScript.gameObject));
-		play.bridgeScript.rightBottomScript.SendMessage("OnCollisionEnter2D", new Collision2D(play.bridgeScript.gameObject));
+		RunSeconds(4.1f);
+		Assert.False(play.odevScript.isWalking);
+		Assert.Equal(StringCN.distance_car_error, play.tipText.text);
+		Assert.True(play.tipText.gameObject.activeSelf);
+		Assert.True(play.switchObject.activeSelf);
+		Assert.False(play.ballScript.switchEn.activeSelf);
+		Assert.True(stone.cane.activeSelf && stone.GetComponent<Rigidbody2D>().isKinematic);
+		Assert.Equal(Vector3.zero, stone.transform.position);
+		play.bridgeScript.leftBottomScript.SendMessage("OnCollisionExit2D", new Collision2D(play.bridgeScript.gameObject));
+
+		CarPushesBallOntoSwitch();
+		RunSeconds(1.9f);
+		Assert.False(stone.cane.activeSelf);
+		LeverPushesBridgeOnto(play.bridgeScript.leftBottomScript, play.bridgeScript.rightBottomScript);
 		RunSeconds(4f);
 		Assert.True(play.odevScript.isWalking);
 		RunSeconds(3f);
@@ -286,7 +311,6 @@ public class MachineLevelTests : SceneTest
 		Assert.True(play.odevScript.transform.GetChild(4).gameObject.activeSelf);
 		RunSeconds(2f);
 		Assert.True(play.successPanel.activeSelf);
-		Assert.False(play.tipText.gameObject.activeSelf);
 	}
 
 	[Fact]
@@ -302,21 +326,6 @@ public class MachineLevelTests : SceneTest
 		Assert.False(play.isRunning || play.step1Success);
 		Assert.Equal(0f, play.carScript.transform.position.x);
 		Assert.True(play.fallsScript.stoneScript.cane.activeSelf);
-	}
-
-	[Fact]
-	public void BridgeOnOneBankFailsStepThree()
-	{
-		Application.systemLanguage = SystemLanguage.Chinese;
-		LayMachineLevel(0.7f);
-		CarPushesBallOntoSwitch();
-		play.bridgeScript.SendMessage("OnCollisionExit2D", new Collision2D(Part<Collider2D>("Lever", "lever").gameObject));
-		play.bridgeScript.leftBottomScript.SendMessage("OnCollisionEnter2D", new Collision2D(play.bridgeScript.gameObject));
-		play.bridgeScript.rightBottomScript.SendMessage("OnCollisionEnter2D", new Collision2D(play.bridgeScript.gameObject));
-		play.bridgeScript.rightBottomScript.SendMessage("OnCollisionExit2D", new Collision2D(play.bridgeScript.gameObject));
-		RunSeconds(4.1f);
-		Assert.False(play.odevScript.isWalking);
-		Assert.Equal(StringCN.distance_car_error, play.tipText.text);
 	}
 
 	[Fact]
