@@ -14,9 +14,11 @@ public class ProgramTests : SceneTest
 		return node;
 	}
 
+	/// <summary>A drag to (x, y) from the dial's centre.</summary>
 	private static void DragTo(ArcView dial, float x, float y)
 	{
-		dial.OnDrag(new PointerEventData(null) { position = new Vector2(x, y) });
+		Vector3 centre = dial.transform.position;
+		dial.OnDrag(new PointerEventData(null) { position = new Vector2(centre.x + x, centre.y + y) });
 	}
 
 	[Fact]
@@ -82,7 +84,7 @@ public class ProgramTests : SceneTest
 	[Fact]
 	public void MoveDialogTurnsDialsIntoTimeAndSpeed()
 	{
-		MoveDialog dialog = Fill(Make<MoveDialog>("MoveDialog"));
+		MoveDialog dialog = Fill(Make<MoveDialog>("MoveDialog", null, 400, 300));
 		Fill(dialog.mCircleview);
 		Fill(dialog.mArcview);
 		Engine.Frame();
