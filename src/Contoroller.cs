@@ -61,26 +61,34 @@ public class Contoroller : MonoBehaviour
         charged.Add(polo);
       }
     }
+    CarryAlongWires(charged, wires, (from, to) => to.voltage = from.voltage);
+    foreach (MotorScript motor in FindObjectsOfType<MotorScript>())
+    {
+      motor.isConnect = IsAcrossBattery(motor.anode.voltage, motor.cathode.voltage);
+      motor.isClockwise = motor.anode.voltage == PositiveVoltage;
+    }
+  }
+
+  /// <summary>
+  /// 电压沿导线传到相连的极，直到不再有新的极带电
+  /// </summary>
+  public static void CarryAlongWires<T>(HashSet<T> charged, List<T[]> wires, System.Action<T, T> carry)
+  {
     bool changed = true;
     while (changed)
     {
       changed = false;
-      foreach (PoloScript[] wire in wires)
+      foreach (T[] wire in wires)
       {
         for (int i = 0; i < 2; i++)
         {
           if (charged.Contains(wire[i]) && charged.Add(wire[1 - i]))
           {
-            wire[1 - i].voltage = wire[i].voltage;
+            carry(wire[i], wire[1 - i]);
             changed = true;
           }
         }
       }
-    }
-    foreach (MotorScript motor in FindObjectsOfType<MotorScript>())
-    {
-      motor.isConnect = IsAcrossBattery(motor.anode.voltage, motor.cathode.voltage);
-      motor.isClockwise = motor.anode.voltage == PositiveVoltage;
     }
   }
 

@@ -89,22 +89,7 @@ public class Contoroller2 : MonoBehaviour
         charged.Add(polo);
       }
     }
-    bool changed = true;
-    while (changed)
-    {
-      changed = false;
-      foreach (PoloScript2[] wire in wires)
-      {
-        for (int i = 0; i < 2; i++)
-        {
-          if (charged.Contains(wire[i]) && charged.Add(wire[1 - i]))
-          {
-            wire[1 - i].voltage = wire[i].voltage;
-            changed = true;
-          }
-        }
-      }
-    }
+    Contoroller.CarryAlongWires(charged, wires, (from, to) => to.voltage = from.voltage);
     wiredMotors.Clear();
     foreach (MotorScript2 motor in FindObjectsOfType<MotorScript2>())
     {
