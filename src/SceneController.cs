@@ -80,6 +80,7 @@ public class SceneController : Singleton<SceneController>
 
 	public void BackScene(bool showLodingScene = false)
 	{
+		if (IsLoading) return;
 		PluginsControllAndroid.OnDestroyScene(CurrentScene);
 		isBack = true;
 		if (sceneIds.Count == 1)

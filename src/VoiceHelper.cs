@@ -6,8 +6,14 @@ public class VoiceHelper
     {
     }
     public static Dictionary<string, string> myDictionary = new Dictionary<string, string>();
+    private static bool isChineseDictionary;
     public static string GetPath(string text)
     {
+        if (Util.isChinese() != isChineseDictionary)
+        {
+            myDictionary.Clear();
+            isChineseDictionary = Util.isChinese();
+        }
         if (Util.isChinese())
         {
             if (myDictionary.Count == 0)

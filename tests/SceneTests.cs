@@ -19,6 +19,7 @@ public class SceneTests : SceneTest
 		Load("CloudScene");
 		scenes.EnterScene("TaskScene");
 		scenes.EnterScene("ControlScene");
+		scenes.BackScene();
 		RunLoad();
 		Assert.Equal("TaskScene", scenes.CurrentScene);
 		Assert.Equal("levelmusic", music.clip.name);
@@ -151,7 +152,6 @@ public class VoiceTests : SceneTest
 		Assert.Equal(2f, VoiceManager.GetVoiceTime(12, 0));
 
 		Application.systemLanguage = SystemLanguage.ChineseTraditional;
-		VoiceHelper.myDictionary.Clear();
 		Assert.Equal("7.1.1", VoiceHelper.GetPath(StringCN.task_str_tip1));
 		Assert.Equal(3f, VoiceManager.GetVoiceTime(0, 0));
 		Assert.Equal(2f, VoiceManager.GetVoiceTime(0, 99));
