@@ -42,6 +42,7 @@ public class BallScript : MonoBehaviour
   public void Reset()
   {
     this.transform.position = startPositon;
+    this.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
     isAddForce = false;
   }
 }

@@ -67,7 +67,7 @@ public class BlueToothController : MonoBehaviour
             {
                 using (AndroidJavaObject currentActivity = javaObj.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                     currentActivity.Call("move", (-mLeftSpeed * scale) + "," + mRightSpeed * scale);
+                     currentActivity.Call("move", (-mLeftSpeed * scale).ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + (mRightSpeed * scale).ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
 		}

@@ -51,6 +51,7 @@ public class BridgeScript : MonoBehaviour
 
   public void Reset()
   {
+    StopAllCoroutines();
     isRunning = false;
     this.transform.position = startPosition;
     this.transform.localEulerAngles = startRotation;

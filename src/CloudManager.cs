@@ -47,7 +47,8 @@ public class CloudManager : BaseSceneController
 		private bool downDesc = true;
 
 		/// <summary>
-		/// Which sort criterion is active; FavorOrder and DownOrder keep exactly one of these true.
+		/// Which sort criterion is active; FavorOrder, DownOrder and the tab Select methods keep exactly
+		/// one of these true.
 		/// </summary>
 		private bool favorButtonEnable;
 		private bool downButtonEnable;
@@ -271,6 +272,8 @@ public class CloudManager : BaseSceneController
 				if(!mRestore){
 						PluginsControllAndroid.DisplayHot();
 				}
+				favorButtonEnable = hotOrder [0] == 1;
+				downButtonEnable = !favorButtonEnable;
 				// The inactive criterion's button gets its dimmed sprite, and the active one gets
 				// the "c" sprite when slot 1 is 0 (descending) or the "b" sprite when it is 1.
 				if (hotOrder [0] == 1) {
@@ -297,6 +300,8 @@ public class CloudManager : BaseSceneController
 					PluginsControllAndroid.DisplayFavor();
 				}
 
+				favorButtonEnable = favorOrder [0] == 1;
+				downButtonEnable = !favorButtonEnable;
 				if (favorOrder [0] == 1) {
 						downOrderButton.GetComponent<Image> ().sprite = Resources.Load ("Images/LocalScene/cloud2_4", typeof(Sprite)) as Sprite;
 						favorOrderButton.GetComponent<Image> ().sprite = Resources.Load (favorOrder [1] == 0 ? "Images/LocalScene/cloud1_1c" : "Images/LocalScene/cloud1_1b", typeof(Sprite)) as Sprite;
@@ -324,6 +329,8 @@ public class CloudManager : BaseSceneController
 					PluginsControllAndroid.DisplayHome ();
 				}
 
+				favorButtonEnable = homeOrder [0] == 1;
+				downButtonEnable = !favorButtonEnable;
 				if (homeOrder [0] == 1) {
 						downOrderButton.GetComponent<Image> ().sprite = Resources.Load ("Images/LocalScene/cloud2_4", typeof(Sprite)) as Sprite;
 						favorOrderButton.GetComponent<Image> ().sprite = Resources.Load (homeOrder [1] == 0 ? "Images/LocalScene/cloud1_1c" : "Images/LocalScene/cloud1_1b", typeof(Sprite)) as Sprite;
@@ -350,6 +357,8 @@ public class CloudManager : BaseSceneController
 						PluginsControllAndroid.DisplayColl ();
 				}
 
+				favorButtonEnable = collOrder [0] == 1;
+				downButtonEnable = !favorButtonEnable;
 				if (collOrder [0] == 1) {
 						downOrderButton.GetComponent<Image> ().sprite = Resources.Load ("Images/LocalScene/cloud2_4", typeof(Sprite)) as Sprite;
 						favorOrderButton.GetComponent<Image> ().sprite = Resources.Load (collOrder [1] == 0 ? "Images/LocalScene/cloud1_1c" : "Images/LocalScene/cloud1_1b", typeof(Sprite)) as Sprite;

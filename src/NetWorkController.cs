@@ -26,6 +26,7 @@ public class NetWorkController : Singleton<NetWorkController> {
 
 		yield return  www.Send ();
 		dealResponse (www, successAction, errorAction);
+		www.Dispose ();
 	}
 
 	private void dealResponse (UnityEngine.Networking.UnityWebRequest www, System.Action<string> successAction, System.Action<string> errorAction)
@@ -38,7 +39,7 @@ public class NetWorkController : Singleton<NetWorkController> {
 			Debug.Log ("response:" + www.downloadHandler.text);
 			byte[] buffer = www.downloadHandler.data;
 			if (successAction != null) {
-				string responseJson = System.Text.Encoding.Default.GetString (buffer);
+				string responseJson = System.Text.Encoding.UTF8.GetString (buffer);
 				successAction (responseJson);
 			}
 		}

@@ -65,6 +65,7 @@ public class OdevScript : MonoBehaviour
   IEnumerator EndBlink()
   {
     yield return new WaitForSeconds(0.6f);
+    if (isWalking || isDizzying) yield break;
     HideAllOdev();
     this.transform.GetChild(0).gameObject.SetActive(true);
     time = 0;

@@ -73,7 +73,7 @@ public class CloudLibraryTests : SceneTest
 		cloud.OnItemClick("{\"s_id\":3}");
 		Assert.Equal("{\"s_id\":3}", PlayerPrefs.GetString("cloudItemData"));
 		Assert.Equal(-1, ProgramController.levelId);
-		Assert.Equal(new[] { 3, 1, 1, 1 }, new[] { "cloudType", "cloudOrder", "cloudFavorDecs", "cloudDownDecs" }.Select(k => PlayerPrefs.GetInt(k, -9)));
+		Assert.Equal(new[] { 3, 0, 1, 1 }, new[] { "cloudType", "cloudOrder", "cloudFavorDecs", "cloudDownDecs" }.Select(k => PlayerPrefs.GetInt(k, -9)));
 		RunLoad();
 		Assert.Equal(new[] { "HideCloudList(HideCloudList)", "onLoadScene(ProgramScene)", "HideCloudList(HideCloudList)" }, TakeCalls());
 		Assert.Equal("ProgramScene", SceneController.Instance.CurrentScene);

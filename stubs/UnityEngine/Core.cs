@@ -275,6 +275,7 @@ namespace UnityEngine
 		internal bool started;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
+		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
 
 		// As in Unity, this stops only coroutines started by name, and the scripts start none so.
 		public void StopCoroutine(string methodName) { }

@@ -39,6 +39,8 @@ namespace UnityEngine.Networking
 			return new UnityWebRequest(new HttpRequestMessage(HttpMethod.Post, uri) { Content = new FormUrlEncodedContent(form.fields) });
 		}
 
+		public void Dispose() { request.Dispose(); }
+
 		public AsyncOperation Send()
 		{
 			return new RequestOperation(Task.Run(async () =>

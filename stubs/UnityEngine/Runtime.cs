@@ -246,6 +246,7 @@ namespace UnityEngine
 	public class Rigidbody2D : Component
 	{
 		public bool isKinematic;
+		public Vector2 velocity;
 		/// <summary>The sum of the forces added.</summary>
 		public Vector2 force;
 		public void AddForce(Vector2 f) { force += f; }
