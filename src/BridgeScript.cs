@@ -53,6 +53,7 @@ public class BridgeScript : MonoBehaviour
   {
     StopAllCoroutines();
     isRunning = false;
+    this.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
     this.transform.position = startPosition;
     this.transform.localEulerAngles = startRotation;
     StartCoroutine(ResetBridge1());

@@ -23,6 +23,7 @@ public class StoneScript : MonoBehaviour {
 	public void Reset(){
 		cane.SetActive (true);
 		GetComponent<Rigidbody2D> ().isKinematic = true;
+		GetComponent<Rigidbody2D> ().velocity = Vector2.zero;
 		transform.position = startPosition;
 	}
 }
