@@ -94,7 +94,7 @@ public class PoloScript : BaseEventScript
       return;
     }
     contoroller.StopGuide();
-    if (contoroller.isRunning)
+    if (contoroller.isRunning || !isStartPole)
     {
       return;
     }

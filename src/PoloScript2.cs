@@ -93,7 +93,7 @@ public class PoloScript2 : BaseEventScript
       return;
     }
     contoroller.StopGuide2();
-    if (contoroller.isRunning)
+    if (contoroller.isRunning || !isStartPole)
     {
       return;
     }
