@@ -23,7 +23,7 @@ public class ControlTests : SceneTest
 	}
 
 	[Fact]
-	public void J3_RemoteControlScreenSendsCommandsAndShowsPanelsPerMode()
+	public void RemoteControlScreenSendsCommandsAndShowsPanelsPerMode()
 	{
 		ControlSceneController control = LayControlScene();
 		Engine.Frame();
@@ -135,7 +135,7 @@ public class ControlTests : SceneTest
 public class RobotLinkTests : SceneTest
 {
 	[Fact]
-	public void J4_NativeMessagesSetRobotStateAndCommandsCarryArguments()
+	public void NativeMessagesSetRobotStateAndCommandsCarryArguments()
 	{
 		var robot = new GameObject("BlueToothController");
 		robot.AddComponent<BlueToothController>();
@@ -219,7 +219,7 @@ public class RobotLinkTests : SceneTest
 public class DrivingTests : SceneTest
 {
 	[Fact]
-	public void J5_JoystickSpeedSliderLightsAndAvoidButton()
+	public void JoystickSpeedSliderLightsAndAvoidButton()
 	{
 		Connect();
 		SpeedScript speed = Fill(Make<SpeedScript>("Speed"));
@@ -300,7 +300,7 @@ public class PickerTests : SceneTest
 	}
 
 	[Fact]
-	public void J6_FaceSwipesAndSoundTaps()
+	public void FaceSwipesAndSoundTaps()
 	{
 		Connect();
 		EyeScript eye = LayEyes();

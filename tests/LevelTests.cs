@@ -56,7 +56,7 @@ public class MotorTheoryTests : SceneTest
 	private static int Wires() { return Object.FindObjectsOfType<LineRenderer>().Count(l => l.name == "Line(Clone)"); }
 
 	[Fact]
-	public void J12_MotorWiredAcrossTheBatteryTurnsByPolarity()
+	public void MotorWiredAcrossTheBatteryTurnsByPolarity()
 	{
 		Contoroller controller = LayMotorScene();
 		PoloScript plus = Pole(controller, "Plus", true, true, 0);
@@ -139,7 +139,7 @@ public class ComponentTheoryTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_PartsLandInSlotsAndRunTurnsTheMotorWhileTheyConduct()
+	public void PartsLandInSlotsAndRunTurnsTheMotorWhileTheyConduct()
 	{
 		Make<BaseSceneController>("Scene").graphicRaycaster = Make<GraphicRaycaster>("Canvas");
 		ThreoyController theory = Make<ThreoyController>("Theory");
@@ -272,7 +272,7 @@ public class MachineLevelTests : SceneTest
 	}
 
 	[Fact]
-	public void J14_MachineLevelRunsFromCarToCharacterWalkingOver()
+	public void MachineLevelRunsFromCarToCharacterWalkingOver()
 	{
 		Application.systemLanguage = SystemLanguage.Chinese;
 		LayMachineLevel(0.6f);
@@ -356,7 +356,7 @@ public class MachineLevelTests : SceneTest
 public class ItemDragTests : SceneTest
 {
 	[Fact]
-	public void J15_NewItemOfTheToolsTypeFollowsThePointerUntilDropped()
+	public void NewItemOfTheToolsTypeFollowsThePointerUntilDropped()
 	{
 		ItemScript tool = Make<ItemScript>("Tool", null, 30, 40);
 		tool.tag = "item3";

@@ -29,7 +29,7 @@ public class CloudLibraryTests : SceneTest
 	private static string Sprite(Button button) { return button.GetComponent<Image>().sprite.name; }
 
 	[Fact]
-	public void J7_CloudListCreatedSortedAndItemOpensProgramScene()
+	public void CloudListCreatedSortedAndItemOpensProgramScene()
 	{
 		CloudManager cloud = LayCloudScene();
 		Engine.Frame();
@@ -118,7 +118,7 @@ public class LocalLibraryTests : SceneTest
 	}
 
 	[Fact]
-	public void J8_LocalListCreatedDeletedSearchedAndProgramOpened()
+	public void LocalListCreatedDeletedSearchedAndProgramOpened()
 	{
 		LocalSceneController local = LayLocalScene();
 		Engine.Frame();
@@ -183,7 +183,7 @@ public class CloudCheckTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_CloudCheckReachesTheServerOrShowsTheError()
+	public void CloudCheckReachesTheServerOrShowsTheError()
 	{
 		int port = FreePort();
 		HttpListener server = CloudServer.Start(port);
@@ -222,7 +222,7 @@ public class CloudCheckTests : SceneTest
 public class NativeCommandTests : SceneTest
 {
 	[Fact]
-	public void J10_EachCallHandsItsCommandAndArgumentsToTheNativeApp()
+	public void EachCallHandsItsCommandAndArgumentsToTheNativeApp()
 	{
 		PluginsControllAndroid.OpenDrowLine();
 		PluginsControllAndroid.CloseDrowLine();

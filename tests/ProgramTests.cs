@@ -22,7 +22,7 @@ public class ProgramTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_ProgramEditorDialogsUploadAndDeleteAll()
+	public void ProgramEditorDialogsUploadAndDeleteAll()
 	{
 		ProgramController controller = Make<ProgramController>("ProgramController");
 		Node(1, 0);

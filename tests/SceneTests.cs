@@ -12,7 +12,7 @@ public class SceneTests : SceneTest
 	}
 
 	[Fact]
-	public void J2_BackGoesToSceneBeforeAndMusicFollowsTheSceneGroups()
+	public void BackGoesToSceneBeforeAndMusicFollowsTheSceneGroups()
 	{
 		AudioSource music = LayAudioManager();
 		SceneController scenes = SceneController.Instance;
@@ -75,7 +75,7 @@ public class SceneTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_LoadingPanelOutlivesTheLoadUntilUnloaded()
+	public void LoadingPanelOutlivesTheLoadUntilUnloaded()
 	{
 		var panel = (GameObject)Object.Instantiate(Resources.Load("Prefabs/LoadingPanel"));
 		LoadingScreen screen = panel.GetComponent<LoadingScreen>();
@@ -99,7 +99,7 @@ public class SceneTests : SceneTest
 public class AudioTests : SceneTest
 {
 	[Fact]
-	public void J16_MusicAndSoundPlayOnTheirOwnSources()
+	public void MusicAndSoundPlayOnTheirOwnSources()
 	{
 		var go = new GameObject("AudioManager");
 		go.AddComponent<AudioSource>();
@@ -145,7 +145,7 @@ public class AudioTests : SceneTest
 public class VoiceTests : SceneTest
 {
 	[Fact]
-	public void J17_VoiceFileAndLengthFollowTheLanguage()
+	public void VoiceFileAndLengthFollowTheLanguage()
 	{
 		Assert.Equal("7.1.1_en", VoiceHelper.GetPath(StringEN.task_str_tip1));
 		Assert.Equal(7f, VoiceManager.GetVoiceTime(0, 0));

@@ -5,7 +5,7 @@ using Xunit;
 public class StartTests : SceneTest
 {
 	[Fact]
-	public void J1_WelcomeShowsPictureThenEntersMainSceneBehindLoadingPanel()
+	public void WelcomeShowsPictureThenEntersMainSceneBehindLoadingPanel()
 	{
 		Application.systemLanguage = SystemLanguage.ChineseSimplified;
 		WelcomeController welcome = Program.LayWelcomeScene();
