@@ -22,7 +22,7 @@ public class ArcView : MonoBehaviour, IDragHandler {
 	public void OnDrag(PointerEventData eventData){
 		Vector2 local;
 		RectTransformUtility.ScreenPointToLocalPointInRectangle ((RectTransform)transform, eventData.position, eventData.pressEventCamera, out local);
-		float degrees = Mathf.Atan2 (local.y, local.x) * 57.29578f;
+		float degrees = Mathf.Atan2 (local.y, local.x) * Mathf.Rad2Deg;
 		setAngle (ToAngle (degrees));
 		if (angleChangeListener != null) {
 			angleChangeListener (angle);

@@ -25,7 +25,7 @@ public class DashLineScript : MonoBehaviour {
 			toObject.transform.eulerAngles = new Vector3 (
 				0, 
 				0,
-				57.29576f * angle + 90 
+				Mathf.Rad2Deg * angle + 90 
 			);
 		}
 	}
