@@ -93,8 +93,7 @@ public class CloudManager : BaseSceneController
 				// The balance is read from a PlayerPrefs key built from the current user name plus
 				// ConfigScript.BQ; Update later refreshes it from PlayerManager.
 				string  current = PlayerPrefs.GetString (ConfigScript.CurrentUser, string.Empty);
-				var tempI = PlayerPrefs.GetInt (current + ConfigScript.BQ, 0);
-				SetValue ("" + tempI);
+				SetValue ("" + PlayerPrefs.GetInt (current + ConfigScript.BQ, 0));
 				if (Util.isChinese ()) {
 						deleteText.text = StringCN.delete;
 				} else {
@@ -124,16 +123,14 @@ public class CloudManager : BaseSceneController
 		/// <summary>
 		/// Decodes the values OnItemClick saved (0 means true; a missing key also reads as 0). It
 		/// writes them into the saved tab's order array, then calls that tab's Select method.
-		/// Example: cloudType 2, cloudOrder 1, cloudDownDecs 1 gives homeOrder {0,1}, downloads
-		/// ascending. The other tabs keep their {1,0} defaults.
 		/// </summary>
 		void RestoreUnityUI(){
 				mRestore = true;
 				type = PlayerPrefs.GetInt("cloudType", 0);
-				favorButtonEnable = (PlayerPrefs.GetInt ("cloudOrder") == 0 ? true : false);
+				favorButtonEnable = PlayerPrefs.GetInt ("cloudOrder") == 0;
 				downButtonEnable = !favorButtonEnable;
-				favorDesc = (PlayerPrefs.GetInt ("cloudFavorDecs") == 0 ? true : false);
-				downDesc = (PlayerPrefs.GetInt ("cloudDownDecs") == 0 ? true : false);
+				favorDesc = PlayerPrefs.GetInt ("cloudFavorDecs") == 0;
+				downDesc = PlayerPrefs.GetInt ("cloudDownDecs") == 0;
 				switch (type) {
 				case 0:
 						if(favorButtonEnable){
@@ -227,24 +224,22 @@ public class CloudManager : BaseSceneController
 		/// <summary>
 		/// Sends the native list its screen rectangle as "x,y,width,height" in world coordinates.
 		/// The origin is textBase1, the width runs to textBase2's x and the height runs down to
-		/// textBase3's y. Example: textBase1 at (100,800), textBase2 x 900, textBase3 y 200 gives
-		/// "100,800,800,600".
+		/// textBase3's y.
 		/// </summary>
 		void GetCloudSize(){
 				string value = string.Empty;
 				Vector3 pos1 = textBase1.transform.position;
 				Vector3 pos2 = textBase2.transform.position;
-				Vector3 pos4 = textBase3.transform.position;
+				Vector3 pos3 = textBase3.transform.position;
 				float w = pos2.x - pos1.x;
-				float h = pos1.y - pos4.y;
+				float h = pos1.y - pos3.y;
 				value  = value + pos1.x + "," + pos1.y + "," + w + "," + h;
 				
 				PluginsControllAndroid.CreatCloudList(value);
 		}
 
 		/// <summary>
-		/// Polls the balance about every two seconds; the counter resets to zero, so any time past
-		/// two seconds is dropped.
+		/// Polls the balance about every two seconds.
 		/// </summary>
 		void Update(){
 				mDeconds += Time.deltaTime;
@@ -404,8 +399,6 @@ public class CloudManager : BaseSceneController
 						favorDesc = !favorDesc;
 				}
 
-				// Example: with likes active and descending, a press sets favorDesc false, loads
-				// the "b" sprite, sends "1", and stores {1,1} for the current tab.
 				favorOrderButton.GetComponent<Image> ().sprite = Resources.Load (favorDesc ? "Images/LocalScene/cloud1_1c" : "Images/LocalScene/cloud1_1b", typeof(Sprite)) as Sprite;
 				PluginsControllAndroid.FavorOrder (favorDesc ? "0" : "1");
 				switch (type) {
@@ -524,9 +517,8 @@ public class CloudManager : BaseSceneController
 		}
 
 		/// <summary>
-		/// Any value other than "1" disables the controls. The parameter hides the field, so
-		/// this.type is the current tab. The delete button is changed only on the own and collected
-		/// tabs, so on the other tabs it stays disabled as their Select method left it.
+		/// Any value other than "1" disables the controls. The delete button is changed only on the
+		/// own and collected tabs, so on the other tabs it stays disabled as their Select method left it.
 		/// </summary>
 		public void ChangeButtonState(string type){
 				if (type.Equals ("1")) {

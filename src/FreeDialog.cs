@@ -73,13 +73,13 @@ public class FreeDialog : MonoBehaviour{
 		this.mLeftSpeed = moveData.leftSpeed;
 		this.mRightSpeed = moveData.rightSpeed;
 		leftView.setAngle ((mLeftSpeed + 100) * 180 / 200);
-		leftView.setAngleChangeListener ((aa) => {
-			mLeftSpeed = (int)aa * 200/180 - 100;
+		leftView.setAngleChangeListener ((angle) => {
+			mLeftSpeed = angle * 200/180 - 100;
 			UpdateCenter();
 		});
 		rightView.setAngle ((mRightSpeed - 100) * 180 / -200);
-		rightView.setAngleChangeListener ((aa) => {
-			mRightSpeed = (int)aa * -200/180 + 100;
+		rightView.setAngleChangeListener ((angle) => {
+			mRightSpeed = angle * -200/180 + 100;
 			UpdateCenter();
 		});
 		UpdateCenter ();

@@ -110,13 +110,8 @@ public class JoystickObjectScript : MonoBehaviour {
 			mPreVector.x = x;
 			mPreVector.y = y;
 
-			float f1 = x * 100;
-			float f2 = y * 100;
-
-			int s1 = (int)f1;
-			int s2 = (int)f2;
-			speed1 = s1;
-			speed2 = s2;
+			speed1 = (int)(x * 100);
+			speed2 = (int)(y * 100);
 		}
 	}
 

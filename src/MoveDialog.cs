@@ -70,8 +70,8 @@ public class MoveDialog : MonoBehaviour{
 				mTv_title.text = StringEN.dialog_title2;
 			}
 		}
-		mCircleview.setAngle((int)(360 * time / 60));
-		mArcview.setAngle((int)(180 * speed / 100));
+		mCircleview.setAngle(360 * time / 60);
+		mArcview.setAngle(180 * speed / 100);
 		mCircleview.setAngleChangeListener ((angle) => {
 			time = (int)Util.toBit(angle / 360.0f * 60);
 			mTv_time.text = time + "’’";});

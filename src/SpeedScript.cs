@@ -15,7 +15,7 @@ public class SpeedScript : MonoBehaviour {
 	void Start () {
 		anchoredPosition = mDragmage.rectTransform.anchoredPosition;
 		Vector3 v3 = mDragmage.transform.localPosition;
-		v3.y = ConfigScript.DefaultSpeed * mBgImage.rectTransform.rect.height / (float)ConfigScript.MaxSpeed - mBgImage.rectTransform.rect.height / 2;
+		v3.y = ConfigScript.DefaultSpeed * mBgImage.rectTransform.rect.height / ConfigScript.MaxSpeed - mBgImage.rectTransform.rect.height / 2;
 		mDragmage.transform.localPosition = v3;
 		UpdateSpeed ();
 	}
@@ -45,9 +45,9 @@ public class SpeedScript : MonoBehaviour {
 		float totalHeight = mBgImage.rectTransform.rect.height;
 		int speed = (int)(currentHeight / totalHeight * ConfigScript.MaxSpeed);
 
-		int actumSpeed = (int) (speed * 0.8f + 20);
+		int actualSpeed = (int) (speed * 0.8f + 20);
 
-		BlueToothController.SetSpeed (actumSpeed);
+		BlueToothController.SetSpeed (actualSpeed);
 		rotateVector.z = 90 - ((float)speed / ConfigScript.MaxSpeed * 180);
 		mNiddleImage.rectTransform.localEulerAngles = rotateVector;
 	}
