@@ -47,16 +47,16 @@ public class BlueToothController : MonoBehaviour
 			y = (mLastYSpeed + y) / 2;
 		}
 		mLastYSpeed = y;
-		float mLeftSpeed = -y;
-		float mRightSpeed = -y;
-		mLeftSpeed += x;
-		mRightSpeed -= x;
+		float leftSpeed = -y;
+		float rightSpeed = -y;
+		leftSpeed += x;
+		rightSpeed -= x;
 
-		if (Mathf.Abs(mLeftSpeed - mRightSpeed) < 180) {
+		if (Mathf.Abs(leftSpeed - rightSpeed) < 180) {
 			//平滑过渡
-			float err = (mLeftSpeed - mRightSpeed) / 4;
-			mLeftSpeed -= err;
-			mRightSpeed += err;
+			float err = (leftSpeed - rightSpeed) / 4;
+			leftSpeed -= err;
+			rightSpeed += err;
 		}
 
 		float scale = mSpeed * 1f / ConfigScript.MaxSpeed;
@@ -67,7 +67,7 @@ public class BlueToothController : MonoBehaviour
             {
                 using (AndroidJavaObject currentActivity = javaObj.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
-                     currentActivity.Call("move", (-mLeftSpeed * scale).ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + (mRightSpeed * scale).ToString(System.Globalization.CultureInfo.InvariantCulture));
+                     currentActivity.Call("move", (-leftSpeed * scale).ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + (rightSpeed * scale).ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
 		}

@@ -176,10 +176,10 @@ public class ControlSceneController : BaseSceneController {
 	public void OnScreenClick(string postion){
 		
 		string[] splitString = postion.Split(new char[]{':'},2);
-		float v1 = float.Parse(splitString[0]);
-		float v2 = float.Parse(splitString[1]);
+		float x = float.Parse(splitString[0]);
+		float y = float.Parse(splitString[1]);
 		
-		Vector2 destVector = new Vector2 (v1, v2);
+		Vector2 destVector = new Vector2 (x, y);
 		eventData.pressPosition = destVector;
 		eventData.position = destVector;
 

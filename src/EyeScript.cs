@@ -35,9 +35,9 @@ public class EyeScript : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDra
 
     public void OnBeginDrag(PointerEventData eventData)
     {
-        Vector2 a;
-        RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform, Input.mousePosition, canvas.worldCamera, out a);
-        mStartX = a.x;
+        Vector2 local;
+        RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform, Input.mousePosition, canvas.worldCamera, out local);
+        mStartX = local.x;
         anchoredPosition = mScrollContent.anchoredPosition;
         toAnchoredPosition = mScrollContent.anchoredPosition;
         preIndex = currentIndex;
@@ -45,21 +45,21 @@ public class EyeScript : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDra
 
     public void OnDrag(PointerEventData eventData)
     {
-        Vector2 a;
-        RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform, Input.mousePosition, canvas.worldCamera, out a);
-        if (Mathf.Abs(mStartX - a.x) > cellWidth) {
+        Vector2 local;
+        RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform, Input.mousePosition, canvas.worldCamera, out local);
+        if (Mathf.Abs(mStartX - local.x) > cellWidth) {
             return;
         }
 
-        if (mStartX - a.x > cellWidth * 0.4f) {
+        if (mStartX - local.x > cellWidth * 0.4f) {
             currentIndex = preIndex + 1;
         }
 
-        if (mStartX - a.x < -cellWidth * 0.4f) {
+        if (mStartX - local.x < -cellWidth * 0.4f) {
             currentIndex = preIndex - 1;
         }
 
-        toAnchoredPosition.x = anchoredPosition.x - (mStartX - a.x);
+        toAnchoredPosition.x = anchoredPosition.x - (mStartX - local.x);
         mScrollContent.anchoredPosition = toAnchoredPosition;
     }
 
@@ -80,21 +80,21 @@ public class EyeScript : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndDra
             int rightIndex = convertIndex(currentItemIndex + 1);
             if (i == leftIndex)
             {
-                Vector3 on = items[i].transform.localPosition;
-                on.x = currentItem.transform.localPosition.x - cellWidth;
-                items[i].transform.localPosition = on;
+                Vector3 position = items[i].transform.localPosition;
+                position.x = currentItem.transform.localPosition.x - cellWidth;
+                items[i].transform.localPosition = position;
             }
             else if (i == rightIndex)
             {
-                Vector3 on = items[i].transform.localPosition;
-                on.x = currentItem.transform.localPosition.x + cellWidth;
-                items[i].transform.localPosition = on;
+                Vector3 position = items[i].transform.localPosition;
+                position.x = currentItem.transform.localPosition.x + cellWidth;
+                items[i].transform.localPosition = position;
             }
             else if (i != currentItemIndex)
             {
-                Vector3 on = items[i].transform.localPosition;
-                on.x = currentItem.transform.localPosition.x + cellWidth * 2;
-                items[i].transform.localPosition = on;
+                Vector3 position = items[i].transform.localPosition;
+                position.x = currentItem.transform.localPosition.x + cellWidth * 2;
+                items[i].transform.localPosition = position;
             }
         }
 

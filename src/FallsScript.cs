@@ -74,17 +74,17 @@ public class FallsScript : MonoBehaviour
 
   void updatePosition(float press)
   {
-    Vector3 v3 = blaze.transform.position;
-    v3.y = height * press;
-    v3.y += 0.1f;
-    blaze.transform.position = v3;
-    Vector3 v32 = this.transform.localScale;
-    v32.y = press * 1.5f;
-    this.transform.localScale = v32;
+    Vector3 blazePosition = blaze.transform.position;
+    blazePosition.y = height * press;
+    blazePosition.y += 0.1f;
+    blaze.transform.position = blazePosition;
+    Vector3 scale = this.transform.localScale;
+    scale.y = press * 1.5f;
+    this.transform.localScale = scale;
 
-    Vector3 v33 = this.transform.position;
-    v33.y = fallsStartPostion.y + height / 2 * press;
-    this.transform.position = v33;
+    Vector3 position = this.transform.position;
+    position.y = fallsStartPostion.y + height / 2 * press;
+    this.transform.position = position;
   }
 
   IEnumerator UpdateCane()

@@ -35,13 +35,13 @@ public class LocalSceneController : BaseSceneController {
 
 	private void GetLocalSize(){
 		string message = string.Empty;
-		Vector3 v3 = base1.transform.position;
-		Vector3 v31 = base2.transform.position;
-		Vector3 v32 = base3.transform.position;
-		float width = v31.x - v3.x;
-		float height = v3.y - v32.y;
+		Vector3 pos1 = base1.transform.position;
+		Vector3 pos2 = base2.transform.position;
+		Vector3 pos3 = base3.transform.position;
+		float width = pos2.x - pos1.x;
+		float height = pos1.y - pos3.y;
 
-		message += v3.x  + "," + v3.y + "," + width + "," + height;
+		message += pos1.x  + "," + pos1.y + "," + width + "," + height;
 		PluginsControllAndroid.CreatLocalList (message);
 	}
 

@@ -63,26 +63,26 @@ public class MenuItemScript : MonoBehaviour {
 				nameText.text = StringEN.node_names_type5 [index];
 			}
 		}else if(type == 10){
-			int temp = 0;
+			int nameIndex = 0;
 			if (index == 0) {
-				temp = 8;
+				nameIndex = 8;
 			} else if (index == 1) {
-				temp = 8;
+				nameIndex = 8;
 			}else if (index == 2) {
-				temp = 8;
+				nameIndex = 8;
 			}else if (index == 3) {
-				temp = 10;
+				nameIndex = 10;
 			}else if (index == 4) {
-				temp = 8;
+				nameIndex = 8;
 			}else if (index == 5) {
-				temp = 8;
+				nameIndex = 8;
 			}else if (index == 6) {
-				temp = 2;
+				nameIndex = 2;
 			}
 			if (Util.isChinese ()) {
-				nameText.text = StringCN.node_names_type1 [temp];
+				nameText.text = StringCN.node_names_type1 [nameIndex];
 			} else {
-				nameText.text = StringEN.node_names_type1 [temp];
+				nameText.text = StringEN.node_names_type1 [nameIndex];
 			}
 		}
 	}
