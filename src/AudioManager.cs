@@ -15,9 +15,6 @@ public class AudioManager : Singleton<AudioManager>
     private void Awake()
     {
         AudioSource[] sources = gameObject.GetComponents<AudioSource>();
-        // Exactly two sources are taken in component order, the first for music and the second for
-        // sound. Any other count, including zero, destroys them all and adds a fresh pair, and
-        // only that rebuilt music source gets volume 0.5.
         if (sources.Length == 2)
         {
             musicSource = sources[0];

@@ -7,16 +7,9 @@ using UnityEngine;
 
 public class ConfigScript
 {
-    /// <summary>
-    /// These are mutable statics shared by all code, and both stay false until something sets them.
-    /// </summary>
     public static bool isEditor;
     public static bool isBack;
 
-    /// <summary>
-    /// The default speed of 75 sits on a scale from 0 to MaxSpeed, which is 75% of the maximum of
-    /// 100.
-    /// </summary>
     public static int DefaultSpeed = 75;
     public static int MaxSpeed = 100;
     public static int avoidDistance = 30;
@@ -106,10 +99,6 @@ public class ConfigScript
     public static string Level_error_18 = "Level_error_18";
     public static string Level_error_19 = "Level_error_19";
     public static string Level_error_20 = "Level_error_20";
-    /// <summary>
-    /// These are two ordered thresholds, 0.33 below 0.66, that split the range 0 to 1 into three
-    /// roughly equal bands; for example, 0.5 falls in the middle band.
-    /// </summary>
     public static float lowErrorPercent = 0.33f;
     public static float heighErrorPercent = 0.66f;
     public static string IsOdevHelp = "IsOdevHelp";
